@@ -11,7 +11,7 @@ namespace MemApp
         public MemTarget(int i)
         {
             m_x = i;
-            m_InnerTargets = new MemInnerTarget[(uint)i];
+            m_InnerTargets = new MemInnerTarget[i];
             for (int inx = 0; inx < i; inx++)
             {
                 m_InnerTargets[inx] = new MemInnerTarget();
